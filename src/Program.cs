@@ -65,6 +65,7 @@ namespace CSharpVersion
             catch (FormatException ex)
             {
                 Console.WriteLine(ex.ToString());
+                throw;
             }
 
             // xPos 0 would divide by zero below, so it is handled here and gives the same result

@@ -55,9 +55,9 @@ namespace CSharpVersion.Tests
             Assert.Contains("System.ArgumentException", tooFew.error);
 
             var notNumber = run("p", "0.5", "abc", "4");
-            Assert.Equal(0, notNumber.code);
+            Assert.NotEqual(0, notNumber.code);
             Assert.StartsWith("System.FormatException", notNumber.output);
-            Assert.EndsWith(lines("0", "0", "0", "0"), notNumber.output);
+            Assert.DoesNotContain(lines("0", "0", "0", "0"), notNumber.output);
         }
     }
 }
